@@ -1,0 +1,46 @@
+using System;
+using System.Drawing;
+using System.Drawing.Design;
+
+namespace GAMDiskVerifier
+{
+	public class FileEditor : UITypeEditor
+	{
+		private PropertyNode Node;
+
+		private string filename;
+
+		public FileEditor(PropertyNode SelectedNode)
+		{
+			this.Node = SelectedNode;
+			this.filename = this.Node.GetValue(null).ToString();
+		}
+
+		public override object EditValue(System.ComponentModel.ITypeDescriptorContext context, IServiceProvider sp, object value)
+		{
+			return "";
+		}
+
+		public override UITypeEditorEditStyle GetEditStyle(System.ComponentModel.ITypeDescriptorContext context)
+		{
+			return UITypeEditorEditStyle.None;
+		}
+
+		public override bool GetPaintValueSupported(System.ComponentModel.ITypeDescriptorContext context)
+		{
+			return true;
+		}
+
+		public override void PaintValue(PaintValueEventArgs pe)
+		{
+			if (this.filename != "Verified")
+			{
+				Image image = VerifierMain.Instance.ImageList.Images[1];
+				pe.Graphics.DrawImage(image, 2, 0);
+				return;
+			}
+			Image item = VerifierMain.Instance.ImageList.Images[0];
+			pe.Graphics.DrawImage(item, 2, 0);
+		}
+	}
+}

@@ -1,0 +1,15 @@
+using System;
+using System.ComponentModel;
+using System.Globalization;
+using System.Runtime.CompilerServices;
+
+namespace GAMDiskVerifier
+{
+	internal class SetConverter : ExpandableObjectConverter
+	{
+		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destType)
+		{
+			return base.ConvertTo(context, culture, value, destType);
+		}
+	}
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace GAMDiskVerifier
+{
+	public partial class VerifierMain : Form
+	{
+	}
+}
