@@ -36,11 +36,11 @@ namespace GAMDiskVerifier
 			if (this.filename != "Verified")
 			{
 				Image image = VerifierMain.Instance.ImageList.Images[1];
-				pe.Graphics.DrawImage(image, 2, 0);
+				pe.Graphics.DrawImage(image, pe.Bounds);
 				return;
 			}
 			Image item = VerifierMain.Instance.ImageList.Images[0];
-			pe.Graphics.DrawImage(item, 2, 0);
+			pe.Graphics.DrawImage(item, pe.Bounds);
 		}
 	}
 }

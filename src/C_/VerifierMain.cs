@@ -95,10 +95,11 @@ namespace GAMDiskVerifier
 				tasks.Add(new FolderTask("Documents", string.Concat(this.DiskRoot, "Documents")));
 				tasks.Add(new FolderTask("Source", string.Concat(this.DiskRoot, "Source")));
 				tasks.Add(new NoSuchFiles("No Build Files", string.Concat(this.DiskRoot, "Source\\"), "*.obj;*.pdb;*.pch", ""));
-				tasks.Add(new FileTask("Title Screen", this.DiskRoot, string.Concat(gameName, "_title.jpg"), "Could not find ScreenShots\\[GameName]_Title.jpg"));
-				tasks.Add(new FileTask("GamePlay 1", this.DiskRoot, string.Concat(gameName, "_1.jpg"), "Could not find ScreenShots\\[GameName]_1.jpg"));
-				tasks.Add(new FileTask("GamePlay 2", this.DiskRoot, string.Concat(gameName, "_2.jpg"), "Could not find ScreenShots\\[GameName]_2.jpg"));
-				tasks.Add(new FileTask("GamePlay 3", this.DiskRoot, string.Concat(gameName, "_3.jpg"), "Could not find ScreenShots\\[GameName]_3.jpg"));
+				tasks.Add(new FileTask("Title Screen", string.Concat(this.DiskRoot, "ScreenShots\\"), string.Concat(gameName, "_title.jpg"), "Could not find ScreenShots\\[GameName]_Title.jpg"));
+				tasks.Add(new FileTask("GamePlay 1", string.Concat(this.DiskRoot, "ScreenShots\\"), string.Concat(gameName, "_1.jpg"), "Could not find ScreenShots\\[GameName]_1.jpg"));
+				tasks.Add(new FileTask("GamePlay 2", string.Concat(this.DiskRoot, "ScreenShots\\"), string.Concat(gameName, "_2.jpg"), "Could not find ScreenShots\\[GameName]_2.jpg"));
+				tasks.Add(new FileTask("GamePlay 3", string.Concat(this.DiskRoot, "ScreenShots\\"), string.Concat(gameName, "_3.jpg"), "Could not find ScreenShots\\[GameName]_3.jpg"));
+				tasks.Add(new NoExtaFiles("No Extra Files", this.DiskRoot));
 				foreach (Task task in tasks)
 				{
 					task.RunTask();

@@ -1,3 +1,5 @@
+using System.Drawing;
+using System.Drawing.Design;
 using System.Windows.Forms;
 using Xunit;
 
@@ -19,5 +21,37 @@ namespace GAMDiskVerifier.Tests
 				Assert.Equal("redx.png", form.ImageList.Images.Keys[1]);
 			}
 		}
+
+		[Fact]
+		public void StateIconIsPaintedInsideTheRowsValueBox()
+		{
+			using (VerifierMain form = new VerifierMain())
+			{
+				Rectangle box = new Rectangle(30, 20, 16, 16);
+				foreach (string result in new[] { "Verified", "Failed" })
+				{
+					Task task = new Task();
+					task.Result = result;
+					Bitmap expected = (Bitmap)form.ImageList.Images[result == "Verified" ? 0 : 1];
+					using (Bitmap bitmap = new Bitmap(80, 60))
+					{
+						using (Graphics graphics = Graphics.FromImage(bitmap))
+						{
+							graphics.Clear(Color.Blue);
+							new FileEditor(new PropertyNode(task)).PaintValue(new PaintValueEventArgs(null, null, graphics, box));
+						}
+						for (int x = 0; x < bitmap.Width; x++)
+						{
+							for (int y = 0; y < bitmap.Height; y++)
+							{
+								Color want = box.Contains(x, y) ? expected.GetPixel(x - box.X, y - box.Y) : Color.Blue;
+								Assert.Equal(want.ToArgb(), bitmap.GetPixel(x, y).ToArgb());
+							}
+						}
+					}
+				}
+			}
+		}
 	}
 }
+
