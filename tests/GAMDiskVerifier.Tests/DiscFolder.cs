@@ -6,7 +6,7 @@ namespace GAMDiskVerifier.Tests
 	// A fresh temp folder per test, removed afterwards.
 	public abstract class DiscFolder : IDisposable
 	{
-		protected readonly string Root = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "GAMDisk" + Guid.NewGuid().ToString("N"))).FullName;
+		protected readonly string Root = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), string.Concat("GAMDisk", Guid.NewGuid().ToString("N")))).FullName;
 
 		public void Dispose()
 		{
