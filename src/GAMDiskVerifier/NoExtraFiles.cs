@@ -2,11 +2,11 @@ using System.IO;
 
 namespace GAMDiskVerifier
 {
-	public class NoExtaFiles : Task
+	public class NoExtraFiles : Task
 	{
 		private string FolderName;
 
-		public NoExtaFiles(string name, string dirName)
+		public NoExtraFiles(string name, string dirName)
 		{
 			this.FolderName = dirName;
 			this.Name = name;

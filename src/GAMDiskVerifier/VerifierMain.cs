@@ -99,7 +99,7 @@ namespace GAMDiskVerifier
 				tasks.Add(new FileTask("GamePlay 1", string.Concat(this.DiskRoot, "ScreenShots\\"), string.Concat(gameName, "_1.jpg"), "Could not find ScreenShots\\[GameName]_1.jpg"));
 				tasks.Add(new FileTask("GamePlay 2", string.Concat(this.DiskRoot, "ScreenShots\\"), string.Concat(gameName, "_2.jpg"), "Could not find ScreenShots\\[GameName]_2.jpg"));
 				tasks.Add(new FileTask("GamePlay 3", string.Concat(this.DiskRoot, "ScreenShots\\"), string.Concat(gameName, "_3.jpg"), "Could not find ScreenShots\\[GameName]_3.jpg"));
-				tasks.Add(new NoExtaFiles("No Extra Files", this.DiskRoot));
+				tasks.Add(new NoExtraFiles("No Extra Files", this.DiskRoot));
 				foreach (Task task in tasks)
 				{
 					task.RunTask();

@@ -55,7 +55,7 @@ namespace GAMDiskVerifier.Tests
 		public void NoExtraFilesNeedsExactlyFourFilesInTheRoot()
 		{
 			this.Touch("1", "2", "3", "sub/x");
-			NoExtaFiles task = new NoExtaFiles("No Extra Files", this.Root);
+			NoExtraFiles task = new NoExtraFiles("No Extra Files", this.Root);
 			Assert.False(task.RunTask());
 			Assert.Equal("Not enough files in the root directory.", task.Desc);
 			this.Touch("4");
