@@ -22,20 +22,15 @@ namespace GAMDiskVerifier
 			DirectoryInfo directoryInfo = new DirectoryInfo(this.FolderName);
 			if (directoryInfo.Exists)
 			{
-				char[] chrArray = new char[] { ';' };
-				string[] strArrays = this.SearchString.Split(chrArray, StringSplitOptions.RemoveEmptyEntries);
-				for (int i = 0; i < strArrays.Length; i++)
+				foreach (string pattern in this.SearchString.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
 				{
-					string str = strArrays[i];
-					FileInfo[] files = directoryInfo.GetFiles(str);
+					FileInfo[] files = directoryInfo.GetFiles(pattern);
 					if (files.Length != 1)
 					{
 						if (files.Length != 0)
 						{
 							this.TaskState = Task.State.Failed;
-							FileTask desc = this;
-							string[] folderName = new string[] { "More than one file matches the search for ", this.FolderName, "\\", this.SearchString, "." };
-							desc.Desc = string.Concat(folderName);
+							this.Desc = string.Concat("More than one file matches the search for ", this.FolderName, "\\", this.SearchString, ".");
 						}
 						else
 						{
@@ -54,9 +49,7 @@ namespace GAMDiskVerifier
 			else
 			{
 				this.TaskState = Task.State.Failed;
-				FileTask fileTask = this;
-				string[] folderName1 = new string[] { "The directory does not exist for the file ", this.FolderName, "\\", this.SearchString, "." };
-				fileTask.Desc = string.Concat(folderName1);
+				this.Desc = string.Concat("The directory does not exist for the file ", this.FolderName, "\\", this.SearchString, ".");
 			}
 			return base.Finish();
 		}

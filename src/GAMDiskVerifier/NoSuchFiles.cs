@@ -22,19 +22,15 @@ namespace GAMDiskVerifier
 			DirectoryInfo directoryInfo = new DirectoryInfo(this.FolderName);
 			if (directoryInfo.Exists)
 			{
-				char[] chrArray = new char[] { ';' };
-				string[] strArrays = this.SearchString.Split(chrArray, StringSplitOptions.RemoveEmptyEntries);
-				for (int i = 0; i < strArrays.Length; i++)
+				foreach (string pattern in this.SearchString.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
 				{
-					FileInfo[] files = directoryInfo.GetFiles(strArrays[i], SearchOption.AllDirectories);
+					FileInfo[] files = directoryInfo.GetFiles(pattern, SearchOption.AllDirectories);
 					if (files.Length > 0)
 					{
 						this.TaskState = Task.State.Failed;
 						this.Desc = "Intermediate build files found in source tree ";
-						FileInfo[] fileInfoArray = files;
-						for (int j = 0; j < fileInfoArray.Length; j++)
+						foreach (FileInfo fileInfo in files)
 						{
-							FileInfo fileInfo = fileInfoArray[j];
 							this.Desc = string.Concat(this.Desc, fileInfo.Name, ", ");
 						}
 						return base.Finish();

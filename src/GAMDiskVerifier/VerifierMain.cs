@@ -58,9 +58,7 @@ namespace GAMDiskVerifier
 			folderBrowserDialog.Description = "Root of the disc or folder to be submitted.";
 			if (folderBrowserDialog.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
 			{
-				TextBox folder = this.Folder;
-				string selectedPath = folderBrowserDialog.SelectedPath;
-				folder.Text = string.Concat(selectedPath, "\\");
+				this.Folder.Text = string.Concat(folderBrowserDialog.SelectedPath, "\\");
 				this.DiskRoot = this.Folder.Text;
 			}
 		}
@@ -87,11 +85,7 @@ namespace GAMDiskVerifier
 				tasks.Add(new FileTask("Summary File", this.DiskRoot, string.Concat(gameName, "_summary.txt"), string.Concat("Could not find ", gameName, "_summary.txt")));
 				tasks.Add(new FileTask("ReadMe File", this.DiskRoot, string.Concat(gameName, "_readme.txt"), string.Concat("Could not find ", gameName, "_readme.txt")));
 				tasks.Add(new FileTask("Setup File", this.DiskRoot, string.Concat(gameName, "_setup.exe"), string.Concat("Could not find ", gameName, "_setup.exe")));
-				List<Task> tasks1 = tasks;
-				string str = "Gameplay Video";
-				string diskRoot = this.DiskRoot;
-				string[] strArrays = new string[] { gameName, "_video.wmv;", gameName, "_video.avi;", gameName, "_video.mpg" };
-				tasks1.Add(new FileTask(str, diskRoot, string.Concat(strArrays), string.Concat("Could not find ", gameName, "_video;avi;wmv;mpg")));
+				tasks.Add(new FileTask("Gameplay Video", this.DiskRoot, string.Concat(gameName, "_video.wmv;", gameName, "_video.avi;", gameName, "_video.mpg"), string.Concat("Could not find ", gameName, "_video;avi;wmv;mpg")));
 				tasks.Add(new FolderTask("Documents", string.Concat(this.DiskRoot, "Documents")));
 				tasks.Add(new FolderTask("Source", string.Concat(this.DiskRoot, "Source")));
 				tasks.Add(new NoSuchFiles("No Build Files", string.Concat(this.DiskRoot, "Source\\"), "*.obj;*.pdb;*.pch", ""));
