@@ -8,12 +8,12 @@ namespace GAMDiskVerifier
 	{
 		private PropertyNode Node;
 
-		private string filename;
+		private string result;
 
 		public FileEditor(PropertyNode SelectedNode)
 		{
 			this.Node = SelectedNode;
-			this.filename = this.Node.GetValue(null).ToString();
+			this.result = this.Node.GetValue(null).ToString();
 		}
 
 		public override object EditValue(System.ComponentModel.ITypeDescriptorContext context, IServiceProvider sp, object value)
@@ -33,7 +33,7 @@ namespace GAMDiskVerifier
 
 		public override void PaintValue(PaintValueEventArgs pe)
 		{
-			if (this.filename != "Verified")
+			if (this.result != "Verified")
 			{
 				Image image = VerifierMain.Instance.ImageList.Images[1];
 				pe.Graphics.DrawImage(image, pe.Bounds);

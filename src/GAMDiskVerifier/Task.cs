@@ -41,20 +41,20 @@ namespace GAMDiskVerifier
 
 		public bool RunSubTasks()
 		{
-			bool flag = true;
+			bool allVerified = true;
 			foreach (Task subTask in this.SubTasks)
 			{
 				if (subTask.RunTask())
 				{
 					continue;
 				}
-				flag = false;
+				allVerified = false;
 			}
-			if (!flag)
+			if (!allVerified)
 			{
 				this.TaskState = Task.State.SubFailed;
 			}
-			return flag;
+			return allVerified;
 		}
 
 		public virtual bool RunTask()
