@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Design;
 
@@ -16,17 +17,17 @@ namespace GAMDiskVerifier
 			this.result = this.Node.GetValue(null).ToString();
 		}
 
-		public override object EditValue(System.ComponentModel.ITypeDescriptorContext context, IServiceProvider sp, object value)
+		public override object EditValue(ITypeDescriptorContext context, IServiceProvider sp, object value)
 		{
 			return "";
 		}
 
-		public override UITypeEditorEditStyle GetEditStyle(System.ComponentModel.ITypeDescriptorContext context)
+		public override UITypeEditorEditStyle GetEditStyle(ITypeDescriptorContext context)
 		{
 			return UITypeEditorEditStyle.None;
 		}
 
-		public override bool GetPaintValueSupported(System.ComponentModel.ITypeDescriptorContext context)
+		public override bool GetPaintValueSupported(ITypeDescriptorContext context)
 		{
 			return true;
 		}

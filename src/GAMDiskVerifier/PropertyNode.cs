@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Runtime.CompilerServices;
 
 namespace GAMDiskVerifier
 {
@@ -30,7 +29,7 @@ namespace GAMDiskVerifier
 			}
 		}
 
-		public override System.ComponentModel.TypeConverter Converter
+		public override TypeConverter Converter
 		{
 			get
 			{
@@ -42,11 +41,11 @@ namespace GAMDiskVerifier
 			}
 		}
 
-		public override System.ComponentModel.AttributeCollection Attributes
+		public override AttributeCollection Attributes
 		{
 			get
 			{
-				return new System.ComponentModel.AttributeCollection(null);
+				return new AttributeCollection(null);
 			}
 		}
 
@@ -128,7 +127,7 @@ namespace GAMDiskVerifier
 			return TypeDescriptor.GetClassName(this, true);
 		}
 
-		public System.ComponentModel.AttributeCollection GetAttributes()
+		public AttributeCollection GetAttributes()
 		{
 			return TypeDescriptor.GetAttributes(this, true);
 		}
@@ -138,7 +137,7 @@ namespace GAMDiskVerifier
 			return TypeDescriptor.GetComponentName(this, true);
 		}
 
-		public System.ComponentModel.TypeConverter GetConverter()
+		public TypeConverter GetConverter()
 		{
 			return TypeDescriptor.GetConverter(this, true);
 		}
@@ -153,7 +152,7 @@ namespace GAMDiskVerifier
 			return TypeDescriptor.GetDefaultProperty(this, true);
 		}
 
-		public EventDescriptorCollection GetEvents(System.Attribute[] attributes)
+		public EventDescriptorCollection GetEvents(Attribute[] attributes)
 		{
 			return TypeDescriptor.GetEvents(this, attributes, true);
 		}
@@ -173,7 +172,7 @@ namespace GAMDiskVerifier
 			return propertyDescriptorCollection;
 		}
 
-		public PropertyDescriptorCollection GetProperties(System.Attribute[] attributes)
+		public PropertyDescriptorCollection GetProperties(Attribute[] attributes)
 		{
 			return this.GetProperties();
 		}

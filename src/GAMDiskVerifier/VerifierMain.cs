@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
-using System.Resources;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace GAMDiskVerifier
